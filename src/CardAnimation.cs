@@ -76,7 +76,7 @@ public class CardAnimation
                     this.LastRotation = this.CardObject.transform.eulerAngles;
                 } else
                 {
-                    if (this.AfterEventType != QueuedEventManager.QueuedEventType.None)
+                    if (this.AfterEventType != QueuedEventManager.QueuedEventType.NONE)
                     {
                         QueuedEventManager.QueueEvent(this.AfterEventType, "card", this.CardObject.GetComponent<CardBehaviour>().Card);
                     }

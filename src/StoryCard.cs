@@ -14,7 +14,7 @@ public class StoryConsequence
     public int NumericValue;
     public string StringValue;
 
-	public StoryConsequence(StoryConsequenceType type, CardSubType cardType, int intvalue, string stringvalue)
+	public StoryConsequence(StoryConsequenceType type, CardSubType cardType, int intvalue = 0, string stringvalue = null)
 	{
         Type = type;
         TokenTypeValue = cardType;
@@ -35,7 +35,7 @@ public class StoryPrerequisite
     public int NumericValue;
     public string StringValue;
 
-    public StoryPrerequisite(StoryPrerequitieType type, CardSubType cardType, int intvalue, string stringvalue)
+    public StoryPrerequisite(StoryPrerequitieType type, CardSubType cardType, int intvalue = 0, string stringvalue = null)
     {
         Type = type;
         TokenTypeValue = cardType;
