@@ -1497,6 +1497,9 @@ public class Database : MonoBehaviour
         // The chain needs at least two ANIMAL tokens. Either choice removes one, so after this
         // card at least one remains.
         temp.AddPrerequisite(new StoryPrerequisite(StoryPrerequitieType.MUST_HAVE_AT_LEAST_X_TOKENS_OF_TYPE, CardSubType.ANIMAL, 2));
+        // CHAIN_0_1, which this leads to, presents an ANIMAL token, so the token deck must still
+        // hold one.
+        temp.AddPrerequisite(new StoryPrerequisite(StoryPrerequitieType.MUST_HAVE_TOKEN_OF_TYPE_IN_DECK, CardSubType.ANIMAL));
         // Choosing left both queues CHAIN_0_1 by its ID and removes an animal. The ID string must
         // exactly match the ID given to the follow-up card below, or the chain points at nothing.
         temp.AddLeftConsequence(new StoryConsequence(StoryConsequenceType.CHAIN_EVENT, CardSubType.CHAIN, 0, "CHAIN_0_1"));

@@ -450,12 +450,14 @@ public class GameState : MonoBehaviour
     }
     
     /// <summary>
-    /// Also wipes the player's inventory, which makes this the reset point for a new game.
+    /// Also wipes the player's inventory and the queued consequence cards, which makes this the
+    /// reset point for a new game.
     /// </summary>
     public void MakeTokenDeck()
     {
         ClearInventory();
         PlayerTokens.Clear();
+        QueuedConsequenceCards.Clear();
         TokenDeck.Clear();
         foreach (KeyValuePair<string, TokenCard> kvp in Database.TokenCards)
         {           

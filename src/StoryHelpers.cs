@@ -229,9 +229,10 @@ public class StoryHelpers
         }
         else if (c.Type == StoryConsequenceType.CHAIN_EVENT)
         {
-            // Only CHAIN cards whose ID equals StringValue are chosen, and only the first match is
-            // queued. If no card has that ID, nothing happens.
-            foreach (StoryCard card in GameState.Instance.StoryDeck)
+            // Only CHAIN cards whose ID equals StringValue are chosen, from the whole catalogue, as
+            // the deck drops chain cards when it reaches them. If no card has that ID, nothing
+            // happens.
+            foreach (StoryCard card in Database.StoryCards.Values)
             {
                 if(card.SubType == CardSubType.CHAIN && card.ID == c.StringValue)
                 {

@@ -2,25 +2,38 @@ using UnityEngine;
 
 public class TokenCard : BaseCard
 {
-    public bool IsBad;
+    private bool isBad;
 
     /// <summary>
-    /// Sets the fixed token type and the choice labels. IsBad is read here during construction, so
-    /// its value at this point decides which pair of labels is used.
+    /// Setting IsBad also sets the choice labels, so they follow it even when it is set after
+    /// construction, as Database does.
+    /// </summary>
+    public bool IsBad
+    {
+        get { return isBad; }
+        set
+        {
+            isBad = value;
+
+            if(IsBad)
+            {
+                LeftText = "Oh dear";
+                RightText = "Argh!";
+            }
+            else
+            {
+                LeftText = "Yay!";
+                RightText = "Ok";
+            }
+        }
+    }
+
+    /// <summary>
+    /// Sets the fixed token type and the good choice labels.
     /// </summary>
     public TokenCard()
     {
         Type = CardType.TOKEN;
-
-        if(IsBad)
-        {
-            LeftText = "Oh dear";
-            RightText = "Argh!";
-        }
-        else
-        {
-            LeftText = "Yay!";
-            RightText = "Ok";
-        }
+        IsBad = false;
     }
 }
