@@ -305,7 +305,7 @@ public class GameState : MonoBehaviour
         PlayerTokenBehaviours.Add(cardBeh);
         cardBeh.IsInventory = true;
         cardBeh.SetCard(token);
-        cardBeh.QueueAnimation(CardAnimation.FlipRevealJumpTokenStyle(cardBeh));
+        cardBeh.QueueAnimation(CardAnimation.FlipRevealJumpTokenStyle(cardBeh), QueuedEventManager.QueuedEventType.NONE, token.ShouldShowParticles);
 
         // The game ends exactly when the last slot is filled.
         if(PlayerTokens.Count == MaxTokens)
