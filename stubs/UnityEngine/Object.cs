@@ -120,11 +120,6 @@ namespace UnityEngine
             }
             pendingDestroys.Clear();
         }
-
-        public override string ToString()
-        {
-            return name + " (" + GetType().Name + ")";
-        }
     }
 
     public class Component : Object
@@ -141,6 +136,7 @@ namespace UnityEngine
             return gameObject.GetComponent<T>();
         }
 
+        /// <summary>As the engine's log shows a component: its object's name and its type.</summary>
         public override string ToString()
         {
             return gameObject.name + " (" + GetType().Name + ")";

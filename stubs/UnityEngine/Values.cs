@@ -36,11 +36,6 @@ namespace UnityEngine
             t = Math.Max(0f, Math.Min(1f, t));
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
-        }
     }
 
     public struct Keyframe
