@@ -33,12 +33,8 @@ public class FaultTests
     [Fact]
     public void TheChainStartNeedsAnAnimalLeftInTheTokenDeck()
     {
-        Scene.NewGame();
-        Scene.State.PlayerTokens.AddRange(Database.TokenCards.Values.Where(t => t.SubType == CardSubType.ANIMAL).Take(2));
-        Scene.State.TokenDeck.RemoveAll(t => t.SubType == CardSubType.ANIMAL);
-
-        Assert.False(StoryHelpers.CheckStoryPrerequisites(Database.StoryCards["CHAIN_0_0"]));
-        Scene.State.PlayerTokens.Clear();
+        Scene.WithTokens("PERSON", "ANIMAL ANIMAL", () =>
+            Assert.False(StoryHelpers.CheckStoryPrerequisites(Database.StoryCards["CHAIN_0_0"])));
     }
 
     [Fact]

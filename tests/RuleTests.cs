@@ -7,41 +7,6 @@ using Xunit;
 /// <summary>The rules, branches and error paths the jobs rest on, through the scene's GameState.</summary>
 public class RuleTests
 {
-    /// <summary>Distinct catalogue tokens, one for each subtype named, e.g. "ANIMAL PROVISONS".</summary>
-    static List<TokenCard> Tokens(string subtypes)
-    {
-        List<TokenCard> tokens = new List<TokenCard>();
-        foreach (string name in subtypes.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-        {
-            CardSubType type = (CardSubType)Enum.Parse(typeof(CardSubType), name);
-            tokens.Add(Database.TokenCards.Values.First(t => t.SubType == type && !tokens.Contains(t)));
-        }
-        return tokens;
-    }
-
-    /// <summary>On the game-over screen, sets the token deck and the tokens held for act, then puts them back.</summary>
-    static void WithTokens(string deck, string held, Action act)
-    {
-        Scene.ToGameOver();
-        List<TokenCard> keptDeck = new List<TokenCard>(Scene.State.TokenDeck), keptHeld = new List<TokenCard>(Scene.State.PlayerTokens);
-        Scene.State.TokenDeck.Clear();
-        Scene.State.TokenDeck.AddRange(Tokens(deck));
-        Scene.State.PlayerTokens.Clear();
-        Scene.State.PlayerTokens.AddRange(Tokens(held));
-        try
-        {
-            act();
-        }
-        finally
-        {
-            Scene.State.TokenDeck.Clear();
-            Scene.State.TokenDeck.AddRange(keptDeck);
-            Scene.State.PlayerTokens.Clear();
-            Scene.State.PlayerTokens.AddRange(keptHeld);
-            Scene.State.QueuedConsequenceCards.Clear();
-        }
-    }
-
     [Theory]
     [InlineData("INJURY", EndingTypes.DEAD_INJURIES, false)]
     [InlineData("INJURY HEAL STRESS", EndingTypes.DEAD_STRESS, false)]
@@ -56,7 +21,7 @@ public class RuleTests
     [InlineData("INJURY HEAL PROVISONS", EndingTypes.ALIVE_ALONE, true)]
     public void EndGameChoosesTheEndingFromTheTokensHeld(string held, EndingTypes ending, bool winner)
     {
-        WithTokens("", held, () =>
+        Scene.WithTokens("", held, () =>
         {
             Scene.State.EndGame();
             Assert.Equal(ending, Scene.State.EndingType);
@@ -75,13 +40,13 @@ public class RuleTests
     [InlineData("STORY_4", "ANIMAL", "", false)]
     public void AStoryCardIsPlayableOnlyWhenAllItsPrerequisitesHold(string id, string deck, string held, bool playable)
     {
-        WithTokens(deck, held, () => Assert.Equal(playable, StoryHelpers.CheckStoryPrerequisites(Database.StoryCards[id])));
+        Scene.WithTokens(deck, held, () => Assert.Equal(playable, StoryHelpers.CheckStoryPrerequisites(Database.StoryCards[id])));
     }
 
     [Fact]
     public void APresentedTokenLeavesTheDeckForTheQueueAndARemovedOneLeavesTheRedrawnInventory()
     {
-        WithTokens("ANIMAL PERSON", "ANIMAL PROVISONS", () =>
+        Scene.WithTokens("ANIMAL PERSON", "ANIMAL PROVISONS", () =>
         {
             TokenCard person = Scene.State.TokenDeck[1], provision = Scene.State.PlayerTokens[1];
             StoryHelpers.ResolveConsequence(new StoryConsequence(StoryConsequenceType.PRESENTS_TOKEN_OF_TYPE, CardSubType.PERSON));

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -75,5 +77,40 @@ public static class Scene
             Choose(-400);
         }
         throw new InvalidOperationException("no story card with a quiet side came up");
+    }
+
+    /// <summary>Distinct catalogue tokens, one for each subtype named, e.g. "ANIMAL PROVISONS".</summary>
+    public static List<TokenCard> Tokens(string subtypes)
+    {
+        List<TokenCard> tokens = new List<TokenCard>();
+        foreach (string name in subtypes.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            CardSubType type = (CardSubType)Enum.Parse(typeof(CardSubType), name);
+            tokens.Add(Database.TokenCards.Values.First(t => t.SubType == type && !tokens.Contains(t)));
+        }
+        return tokens;
+    }
+
+    /// <summary>On the game-over screen, sets the token deck and the tokens held for act, then puts them back.</summary>
+    public static void WithTokens(string deck, string held, Action act)
+    {
+        ToGameOver();
+        List<TokenCard> keptDeck = new List<TokenCard>(State.TokenDeck), keptHeld = new List<TokenCard>(State.PlayerTokens);
+        State.TokenDeck.Clear();
+        State.TokenDeck.AddRange(Tokens(deck));
+        State.PlayerTokens.Clear();
+        State.PlayerTokens.AddRange(Tokens(held));
+        try
+        {
+            act();
+        }
+        finally
+        {
+            State.TokenDeck.Clear();
+            State.TokenDeck.AddRange(keptDeck);
+            State.PlayerTokens.Clear();
+            State.PlayerTokens.AddRange(keptHeld);
+            State.QueuedConsequenceCards.Clear();
+        }
     }
 }
