@@ -80,7 +80,7 @@ public static class Scene
     }
 
     /// <summary>Distinct catalogue tokens, one for each subtype named, e.g. "ANIMAL PROVISONS".</summary>
-    public static List<TokenCard> Tokens(string subtypes)
+    static List<TokenCard> Tokens(string subtypes)
     {
         List<TokenCard> tokens = new List<TokenCard>();
         foreach (string name in subtypes.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
