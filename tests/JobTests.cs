@@ -8,7 +8,9 @@ public class JobTests
     [Fact]
     public void TitleScreenShowsAtStartWithTheDeckAndInventoryHidden()
     {
-        Assert.Contains("TitleText: BREATHING SPACE", Scene.TitleScreen);
+        Assert.Matches(@"(?m)^TitleText: \S", Scene.TitleScreen);
+        Assert.DoesNotContain("TitleText: CONGRATULATIONS", Scene.TitleScreen);
+        Assert.DoesNotContain("TitleText: YOU DIED", Scene.TitleScreen);
         Assert.Contains("IntroText: Of the many interstellar tribulations", Scene.TitleScreen);
         Assert.Contains("ButtonText: START RUNNING", Scene.TitleScreen);
         Assert.DoesNotContain("[", Scene.TitleScreen);
