@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -22,13 +23,16 @@ public class Player
 
         // The texture bank's fields are filled before the Database wakes and reads them.
         TextureBankBehaviour bank = new GameObject("TextureBank").AddComponent<TextureBankBehaviour>();
-        foreach (string field in new[] { "Dogs", "Provision", "Person", "Injury", "Heal", "STORY0", "STORY1", "STORY2", "Stress", "Monster", "Plushie" })
+        foreach (FieldInfo field in typeof(TextureBankBehaviour).GetFields())
         {
-            typeof(TextureBankBehaviour).GetField(field).SetValue(bank, new Texture2D(1, 1) { name = field });
-        }
-        foreach (string field in new[] { "AnimalParticle", "PlushieParticle", "InjuryParticle", "HealParticle", "MonsterParticle", "StressParticle", "ProvisionParticle", "PersonParticle" })
-        {
-            typeof(TextureBankBehaviour).GetField(field).SetValue(bank, new Material { name = field });
+            if (field.FieldType == typeof(Texture2D))
+            {
+                field.SetValue(bank, new Texture2D(1, 1) { name = field.Name });
+            }
+            else if (field.FieldType == typeof(Material))
+            {
+                field.SetValue(bank, new Material { name = field.Name });
+            }
         }
         new GameObject("Database").AddComponent<Database>();
 
