@@ -90,8 +90,8 @@ public class CardAnimation
             time += deltaTime;
             timeInFrame += deltaTime;
 
-            // A frame with Duration 0 skips the lerp and is cleared in the same call, so the card
-            // never snaps to its target.
+            // A frame with Duration 0 skips the lerp and is cleared in the same call, where the card
+            // is set to its target.
             if (timeInFrame <= this.CurrentFrame.Duration)
             {
                 // Unrecognised curve types fall back to the linear curve.
@@ -114,8 +114,7 @@ public class CardAnimation
                         break;
                 }
                 // Example: with Duration .5 and timeInFrame .25 the curve is sampled at 0.5. The
-                // overshooting last step is not applied, so the card can stop just short of the
-                // target.
+                // overshooting last step is not lerped; the card is set to the target below.
                 this.CardObject.transform.position = Vector3.Lerp(this.LastPosition, this.CurrentFrame.Position, curve.Evaluate(timeInFrame / this.CurrentFrame.Duration));
                 // Euler angles are lerped component by component, so 0 to 180 turns through 90
                 // rather than taking the shortest path.
@@ -126,6 +125,8 @@ public class CardAnimation
             // card's pose at that moment.
             if (this.timeInFrame >= this.CurrentFrame.Duration)
             {
+                this.CardObject.transform.position = this.CurrentFrame.Position;
+                this.CardObject.transform.eulerAngles = this.CurrentFrame.Rotation;
                 this.CurrentFrame = null;
             }
         }
@@ -244,7 +245,7 @@ public class CardAnimation
     }
 
     /// <summary>
-    /// Turns the card in place to 180 degrees around Y over one second.
+    /// Turns the card in place to 0 degrees around Y over one second.
     /// </summary>
     public static CardAnimation FlipRevealSimple(CardBehaviour Card)
     {
@@ -257,7 +258,7 @@ public class CardAnimation
         CardAnimationKeyframe Keyframe1 = new CardAnimationKeyframe
         {
             Position = Card.gameObject.transform.position,
-            Rotation = new Vector3(0f, 180f, 0f),
+            Rotation = new Vector3(0f, 0f, 0f),
             RotationDirections = new Vector3(0f, 1f, 0f),
             Duration = 1f,
             CurveType = AnimationCurveType.EASE_IN_OUT,

@@ -242,8 +242,8 @@ public class GameState : MonoBehaviour
                         // There's companionship and friendship
                         bool dogsCanEat = provCount / 2 >= animalCount;
                         // Example: 6 provisions, 3 animals, 4 people. dogsCanEat is 6/2 = 3 >= 3.
-                        // Provisions become 6 - 3/2 = 5, and 5 >= 4 people, so both pass.
-                        provCount -= animalCount / 2;
+                        // The animals eat two each, so provisions become 6 - 3*2 = 0, and 0 < 4 people.
+                        provCount -= animalCount * 2;
                         bool humansCanEat = provCount >= personCount;
 
                         if (dogsCanEat && humansCanEat)
@@ -531,6 +531,15 @@ public class GameState : MonoBehaviour
 
     public void InitTokenSlots()
     {
+        // The slots of an earlier game are destroyed, so they don't pile up under the holder.
+        if (TokenSlots != null)
+        {
+            foreach (TokenSlotBehaviour slot in TokenSlots)
+            {
+                Destroy(slot.gameObject);
+            }
+        }
+
         TokenSlots = new TokenSlotBehaviour[MaxTokens];
         for (int i = 0; i < MaxTokens; i++)
         {

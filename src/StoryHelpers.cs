@@ -212,20 +212,15 @@ public class StoryHelpers
                 }
             }
 
-            // A comparer that returns random results shuffles the list, so index 0 is an arbitrary
-            // pick among the matches.
-            matchingCards.Sort(delegate(TokenCard a, TokenCard b) 
-            {
-                return UnityEngine.Random.Range(0, 100).CompareTo(UnityEngine.Random.Range(0, 100));
-            });
+            // A random index picks each match with the same chance. Assumes the token deck still
+            // holds at least one card of this type. An empty list throws on the index.
+            TokenCard picked = matchingCards[UnityEngine.Random.Range(0, matchingCards.Count)];
 
-            // Assumes the token deck still holds at least one card of this type. An empty list
-            // throws on [0].
-            GameState.Instance.EnqueueConsequenceCard(matchingCards[0]);
+            GameState.Instance.EnqueueConsequenceCard(picked);
 
             // The presented token leaves the deck, so later draws and
             // MUST_HAVE_TOKEN_OF_TYPE_IN_DECK checks no longer see it.
-            GameState.Instance.TokenDeck.Remove(matchingCards[0]);
+            GameState.Instance.TokenDeck.Remove(picked);
         }
         else if (c.Type == StoryConsequenceType.CHAIN_EVENT)
         {
@@ -244,7 +239,7 @@ public class StoryHelpers
         else if(c.Type == StoryConsequenceType.REMOVES_TOKEN_OF_TYPE)
         {
             // Removes one random player token of the given type. This assumes the player holds at
-            // least one, because [0] throws when the list is empty.
+            // least one, because the index throws when the list is empty.
             List <TokenCard> providsions = new List<TokenCard>();
 
             foreach(TokenCard card in GameState.Instance.PlayerTokens)
@@ -255,12 +250,7 @@ public class StoryHelpers
                 }
             }
 
-            providsions.Sort(delegate (TokenCard a, TokenCard b)
-            {
-                return UnityEngine.Random.Range(0, 100).CompareTo(UnityEngine.Random.Range(0, 100));
-            });
-
-            GameState.Instance.PlayerTokens.Remove(providsions[0]);
+            GameState.Instance.PlayerTokens.Remove(providsions[UnityEngine.Random.Range(0, providsions.Count)]);
 
             // The inventory display is refreshed after the removal, so it matches PlayerTokens.
             GameState.Instance.RefreshInventory();

@@ -15,8 +15,8 @@ public class RuleTests
     [InlineData("ANIMAL PROVISONS", EndingTypes.DOGS_NOT_ENOUGH_PROVS, false)]
     [InlineData("PERSON PERSON PROVISONS PROVISONS", EndingTypes.PEOPLE_ENOUGH_PROVS, true)]
     [InlineData("PERSON PERSON PROVISONS", EndingTypes.PEOPLE_NOT_ENOUGH_PROVS, false)]
-    [InlineData("ANIMAL ANIMAL PERSON PROVISONS PROVISONS PROVISONS PROVISONS", EndingTypes.DOGS_AND_HUMANS_ENOUGH_PROVS, true)]
-    [InlineData("ANIMAL ANIMAL PERSON PERSON PERSON PERSON PROVISONS PROVISONS PROVISONS PROVISONS", EndingTypes.DOGS_AND_HUMANS_NOT_ENOUGH_PROVS, false)]
+    [InlineData("ANIMAL ANIMAL PERSON PROVISONS PROVISONS PROVISONS PROVISONS PROVISONS", EndingTypes.DOGS_AND_HUMANS_ENOUGH_PROVS, true)]
+    [InlineData("ANIMAL ANIMAL PERSON PROVISONS PROVISONS PROVISONS PROVISONS", EndingTypes.DOGS_AND_HUMANS_NOT_ENOUGH_PROVS, false)]
     [InlineData("STRESS STRESS_RELIEF", EndingTypes.PLUSHIES, true)]
     [InlineData("INJURY HEAL PROVISONS", EndingTypes.ALIVE_ALONE, true)]
     public void EndGameChoosesTheEndingFromTheTokensHeld(string held, EndingTypes ending, bool winner)
@@ -56,6 +56,24 @@ public class RuleTests
             StoryHelpers.ResolveConsequence(new StoryConsequence(StoryConsequenceType.REMOVES_TOKEN_OF_TYPE, CardSubType.ANIMAL));
             Assert.Same(provision, Scene.State.PlayerTokens.Single());
             Assert.Same(provision, Scene.State.PlayerTokenBehaviours.Single().Card);
+        });
+    }
+
+    [Fact]
+    public void EachMatchingTokenIsPresentedAboutAsOftenAsTheOthers()
+    {
+        Scene.WithTokens("PERSON PERSON PERSON", "", () =>
+        {
+            List<TokenCard> persons = new List<TokenCard>(Scene.State.TokenDeck);
+            Dictionary<BaseCard, int> picks = persons.ToDictionary(t => (BaseCard)t, t => 0);
+            for (int i = 0; i < 3000; i++)
+            {
+                StoryHelpers.ResolveConsequence(new StoryConsequence(StoryConsequenceType.PRESENTS_TOKEN_OF_TYPE, CardSubType.PERSON));
+                picks[Scene.State.QueuedConsequenceCards.Dequeue()]++;
+                Scene.State.TokenDeck.Clear();
+                Scene.State.TokenDeck.AddRange(persons);
+            }
+            Assert.All(picks.Values, n => Assert.InRange(n, 850, 1150));
         });
     }
 
@@ -197,6 +215,29 @@ public class RuleTests
         finally
         {
             QueuedEventManager.RemoveListener(QueuedEventManager.QueuedEventType.InventoryTokenCardRemoved, listener);
+            UnityEngine.Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
+    public void TheSimpleRevealTurnsAHiddenCardFaceUp()
+    {
+        GameObject go = new GameObject("Flipped");
+        CardBehaviour card = go.AddComponent<CardBehaviour>();
+        try
+        {
+            CardAnimation hide = CardAnimation.FlipHideSimple(card);
+            hide.Play();
+            hide.Update(1f);
+            Assert.Equal(180f, go.transform.eulerAngles.y, 1);
+
+            CardAnimation reveal = CardAnimation.FlipRevealSimple(card);
+            reveal.Play();
+            reveal.Update(1f);
+            Assert.Equal(0f, go.transform.eulerAngles.y, 1);
+        }
+        finally
+        {
             UnityEngine.Object.DestroyImmediate(go);
         }
     }
