@@ -176,7 +176,7 @@ public class CardBehaviour : MonoBehaviour
     /// </summary>
     public float getAngleFromMouseOffset()
     {
-        return ((float)MouseAxis / (float)Screen.width) * (MaxRotation);
+        return (MouseAxis / Screen.width) * MaxRotation;
     }
 
     public bool IsInLeftDropZone()
@@ -235,8 +235,7 @@ public class CardBehaviour : MonoBehaviour
     {
         if (!this.IsAnimating && !this.IsDead && !this.IsInventory)
         {
-            Vector2 CurrentMouse = Event.current.mousePosition;
-            this.TrackMouse(CurrentMouse);
+            this.TrackMouse(Event.current.mousePosition);
         }
     }
 

@@ -32,9 +32,7 @@ public class StoryHelpers
             n1 = UnityEngine.Random.Range(0, l);
         }
 
-        string r = source.Replace("[NAME]", FirstNames[n0] + " " + LastNames[n1]);
-
-        return r;
+        return source.Replace("[NAME]", FirstNames[n0] + " " + LastNames[n1]);
     }
 
     /// <summary>

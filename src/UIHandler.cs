@@ -119,14 +119,12 @@ public class UIHandler : MonoBehaviour
 
     void OnMainTokenCardSet(QueuedEventManager.QueuedEventType eventType, Dictionary<string, object> args)
     {
-        BaseCard obj = (BaseCard)args["card"];
-        DisplayCard(obj);
+        DisplayCard((BaseCard)args["card"]);
     }
 
     void OnStoryCardSet(QueuedEventManager.QueuedEventType eventType, Dictionary<string, object> args)
     {
-        BaseCard obj = (BaseCard)args["card"];
-        DisplayCard(obj);
+        DisplayCard((BaseCard)args["card"]);
     }
 
     void DisplayCard(BaseCard card)
