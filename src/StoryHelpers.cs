@@ -238,17 +238,17 @@ public class StoryHelpers
         {
             // Removes one random player token of the given type. This assumes the player holds at
             // least one, because the index throws when the list is empty.
-            List <TokenCard> providsions = new List<TokenCard>();
+            List <TokenCard> matchingCards = new List<TokenCard>();
 
             foreach(TokenCard card in GameState.Instance.PlayerTokens)
             {
                 if(card.SubType == c.TokenTypeValue) // note we don't check prerequisities
                 {
-                    providsions.Add(card);
+                    matchingCards.Add(card);
                 }
             }
 
-            GameState.Instance.PlayerTokens.Remove(providsions[UnityEngine.Random.Range(0, providsions.Count)]);
+            GameState.Instance.PlayerTokens.Remove(matchingCards[UnityEngine.Random.Range(0, matchingCards.Count)]);
 
             // The inventory display is refreshed after the removal, so it matches PlayerTokens.
             GameState.Instance.RefreshInventory();
